@@ -1,4 +1,5 @@
 using UnityEngine;
+using BELVETRASettings = BELVETRA.UGPSettings;
 
 namespace BELVETRA
 {

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 using BELVETRA.Module;
+using UGPConsts = BELVETRA.BELVETRAConsts;
 
 namespace BELVETRA
 {

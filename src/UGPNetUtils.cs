@@ -6,6 +6,9 @@ using System.Net;
 using System.Text;
 
 using BELVETRA;
+using BELVETRA.Module;
+using UGPConsts = BELVETRA.BELVETRAConsts;
+using UGPFormatUtils = BELVETRA.BELVETRAFormatUtils;
 
 namespace BELVETRA
 {

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UGPConsts = BELVETRA.BELVETRAConsts;
 
 namespace BELVETRA
 {
@@ -11,7 +12,7 @@ namespace BELVETRA
         public static string game;
         public static string channel;
         public static string clientVersion;
-        public static string sdkVersion;
+        public static string sdkVersion = UGPConsts.SDK_VERSION;
         public static string mac;
         public static string udid;
         public static string device;

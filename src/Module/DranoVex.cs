@@ -1,5 +1,7 @@
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using System;
+using UnityEngine;
 
 namespace BELVETRA.Module
 {
@@ -251,6 +253,92 @@ namespace BELVETRA.Module
         {
             get { return currencyUnit; }
             set { currencyUnit = value; }
+        }
+    }
+
+    /// <summary>
+    /// The session's one instance: holds the current player and the HTTP state of the last reply,
+    /// and takes a platform reply into UGPSettings and the player.
+    /// </summary>
+    public class DranoVex
+    {
+        private static DranoVex instance = null;
+
+        private PelrilioPlayer currentPlayer = new PelrilioPlayer();   // 当前玩家
+        private int httpState = 0;                                     // 上次请求的HTTP状态
+
+        public static DranoVex GetInstance()
+        {
+            if (instance == null)
+            {
+                instance = new DranoVex();
+            }
+
+            return instance;
+        }
+
+        public PelrilioPlayer GetCurrentPlayer()
+        {
+            return currentPlayer;
+        }
+
+        public void SetHttpState(int state)
+        {
+            httpState = state;
+        }
+
+        /// <summary>
+        /// Reads a reply only when the last HTTP state is 200 and the body is not empty. On
+        /// SUCCESS the data object's profile fields go into UGPSettings and its login fields into
+        /// the current player; a key that the reply lacks leaves its value as it was.
+        /// </summary>
+        /// <param name="data">The reply body.</param>
+        public void HandlePlatformResult(string data)
+        {
+            Debug.Log("DranoVex -> HandlePlatformResult():httpState = " + httpState + ", data = " + data);
+
+            if (httpState != 200 || BELVETRAFormatUtils.isEmpty(data))
+            {
+                return;
+            }
+
+            JObject result = JObject.Parse(data);
+            BELVETRAConsts.Response code = (BELVETRAConsts.Response)(int)result[BELVETRAConsts.RESPONSE_KEY_CODE];
+            if (code != BELVETRAConsts.Response.SUCCESS)
+            {
+                Debug.Log("DranoVex -> HandlePlatformResult():code = " + code + ", message = " + BELVETRAFormatUtils.OptString(result, BELVETRAConsts.RESPONSE_KEY_MESSAGE, ""));
+                return;
+            }
+
+            JObject body = result[BELVETRAConsts.RESPONSE_KEY_DATA] as JObject;
+
+            UGPSettings.checkUrl = BELVETRAFormatUtils.OptString(body, BELVETRAConsts.PROFILE_KEY_CHECK_URL, UGPSettings.checkUrl);
+            UGPSettings.updateUrl = BELVETRAFormatUtils.OptString(body, BELVETRAConsts.PROFILE_KEY_UPDATE_URL, UGPSettings.updateUrl);
+            UGPSettings.notifyUrl = BELVETRAFormatUtils.OptString(body, BELVETRAConsts.PROFILE_KEY_NOTIFY_URL, UGPSettings.notifyUrl);
+            UGPSettings.passportUrl = BELVETRAFormatUtils.OptString(body, BELVETRAConsts.PROFILE_KEY_PASSPORT_URL, UGPSettings.passportUrl);
+            UGPSettings.isNeedDownload = bool.Parse(BELVETRAFormatUtils.OptString(body, BELVETRAConsts.PROFILE_KEY_IS_NEED_DOWNLOAD, UGPSettings.isNeedDownload.ToString()));
+            UGPSettings.downloadUrl = BELVETRAFormatUtils.OptString(body, BELVETRAConsts.PROFILE_KEY_DOWNLOAD_URL, UGPSettings.downloadUrl);
+            UGPSettings.helperForce = bool.Parse(BELVETRAFormatUtils.OptString(body, BELVETRAConsts.PROFILE_KEY_HELPER_FORCE, UGPSettings.helperForce.ToString()));
+            UGPSettings.directDown = bool.Parse(BELVETRAFormatUtils.OptString(body, BELVETRAConsts.PROFILE_KEY_DIRECT_DOWN, UGPSettings.directDown.ToString()));
+            UGPSettings.downloadDesc = BELVETRAFormatUtils.OptString(body, BELVETRAConsts.PROFILE_KEY_DOWNLOAD_DESC, UGPSettings.downloadDesc);
+            UGPSettings.maintain = bool.Parse(BELVETRAFormatUtils.OptString(body, BELVETRAConsts.PROFILE_KEY_MAINTAIN, UGPSettings.maintain.ToString()));
+            UGPSettings.notice = BELVETRAFormatUtils.OptString(body, BELVETRAConsts.PROFILE_KEY_NOTICE, UGPSettings.notice);
+            UGPSettings.dataFormat = BELVETRAFormatUtils.OptString(body, BELVETRAConsts.PROFILE_KEY_DATA_FORMAT, UGPSettings.dataFormat);
+            UGPSettings.clientVersionStatus = BELVETRAFormatUtils.OptString(body, BELVETRAConsts.PROFILE_KEY_CLIENT_VERSION_STATUS, UGPSettings.clientVersionStatus);
+            UGPSettings.shareTip = BELVETRAFormatUtils.OptString(body, BELVETRAConsts.PROFILE_KEY_SHARE_TIP, UGPSettings.shareTip);
+            UGPSettings.loginUri = BELVETRAFormatUtils.OptString(body, BELVETRAConsts.PROFILE_KEY_LOGIN_URI, UGPSettings.loginUri);
+            UGPSettings.tradeUri = BELVETRAFormatUtils.OptString(body, BELVETRAConsts.PROFILE_KEY_TRADE_URI, UGPSettings.tradeUri);
+            UGPSettings.priceUri = BELVETRAFormatUtils.OptString(body, BELVETRAConsts.PROFILE_KEY_PRICE_URI, UGPSettings.priceUri);
+            UGPSettings.policyUri = BELVETRAFormatUtils.OptString(body, BELVETRAConsts.PROFILE_KEY_POLICY_URI, UGPSettings.policyUri);
+            UGPSettings.agreementUri = BELVETRAFormatUtils.OptString(body, BELVETRAConsts.PROFILE_KEY_AGREEMENT_URI, UGPSettings.agreementUri);
+            UGPSettings.portalUrl = BELVETRAFormatUtils.OptString(body, BELVETRAConsts.PROFILE_KEY_PORTAL_URL, UGPSettings.portalUrl);
+            UGPSettings.vendorType = BELVETRAFormatUtils.OptString(body, BELVETRAConsts.PROFILE_KEY_VENDOR_TYPE, UGPSettings.vendorType);
+
+            currentPlayer.Passport = BELVETRAFormatUtils.OptString(body, BELVETRAConsts.LOGIN_KEY_PASSPORT, currentPlayer.Passport);
+            currentPlayer.Uid = BELVETRAFormatUtils.OptString(body, BELVETRAConsts.LOGIN_KEY_UID, currentPlayer.Uid);
+            currentPlayer.Token = BELVETRAFormatUtils.OptString(body, BELVETRAConsts.LOGIN_KEY_TOKEN, currentPlayer.Token);
+            currentPlayer.IsNew = BELVETRAFormatUtils.OptString(body, BELVETRAConsts.LOGIN_KEY_IS_NEW, currentPlayer.IsNew);
+            currentPlayer.Account = BELVETRAFormatUtils.OptString(body, BELVETRAConsts.LOGIN_KEY_ACCOUNT, currentPlayer.Account);
         }
     }
 
