@@ -39,9 +39,9 @@ namespace BELVETRA
             {
                 return text;
             }
-            // Plus signs in the escaped result become "%2b", so a literal plus cannot be read as a
-            // space.
-            return WWW.EscapeURL(text, Encoding.UTF8).Replace("+", "%2b");
+            // EscapeURL writes a space as a plus and a literal plus as "%2b"; each plus in the
+            // escaped result becomes "%20", so a space cannot be read as a plus.
+            return WWW.EscapeURL(text, Encoding.UTF8).Replace("+", "%20");
         }
 
         /// <summary>
@@ -54,8 +54,7 @@ namespace BELVETRA
             {
                 return text;
             }
-            // Any "%2b" left after unescaping is turned back into a plus; the step mirrors the
-            // encode step above.
+            // Any "%2b" left after unescaping is turned back into a plus.
             return WWW.UnEscapeURL(text, Encoding.UTF8).Replace("%2b", "+");
         }
 
