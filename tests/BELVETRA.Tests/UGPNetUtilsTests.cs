@@ -12,7 +12,7 @@ namespace BELVETRA.Tests
         private const string PublicParams = "package=com.game&game=g1&channel=ch&clientVersion=1.0&sdkVersion=" + BELVETRAConsts.SDK_VERSION
             + "&mac=AABB&udid=u%20d&device=dev&brand=br&chip=chip&platform=linux&platformVersion=6&platformIsRoot=False&wifi=True&locale=en_US&adid=ad";
 
-        private static PelrilioPlayer Setup()
+        private static void Setup()
         {
             UGPSettings.package = "com.game";
             UGPSettings.game = "g1";
@@ -48,7 +48,6 @@ namespace BELVETRA.Tests
             player.ProductCost = "9.99";
             player.ProductId = "p1";
             player.PurchaseOrder = "o1";
-            return player;
         }
 
         [Fact]
