@@ -64,11 +64,13 @@ namespace BELVETRA
             {
                 var httpWebRequest = WebRequest.Create(url);
 
-                var httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-                DranoVex.GetInstance().SetHttpState(Convert.ToInt32(httpWebResponse.StatusCode));
+                using (var httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
+                {
+                    DranoVex.GetInstance().SetHttpState(Convert.ToInt32(httpWebResponse.StatusCode));
 
-                var reader = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);
-                data = reader.ReadToEnd();
+                    var reader = new StreamReader(httpWebResponse.GetResponseStream(), Encoding.UTF8);
+                    data = reader.ReadToEnd();
+                }
             }
             catch (WebException e)
             {
@@ -78,6 +80,7 @@ namespace BELVETRA
                 if (webResponse != null)
                 {
                     DranoVex.GetInstance().SetHttpState(Convert.ToInt32(webResponse.StatusCode));
+                    webResponse.Close();
                 }
             }
             finally
