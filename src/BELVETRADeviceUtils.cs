@@ -1,5 +1,4 @@
 using UnityEngine;
-using BELVETRASettings = BELVETRA.UGPSettings;
 
 namespace BELVETRA
 {
@@ -43,14 +42,14 @@ namespace BELVETRA
         }
 
         /// <summary>
-        /// Maps BELVETRASettings.serverType to one locale. SANDBOX and any unlisted value fall back
+        /// Maps UGPSettings.serverType to one locale. SANDBOX and any unlisted value fall back
         /// to en_US, so the result is never empty.
         /// </summary>
         public static string GetLocale()
         {
             string locale = "";
 
-            switch (BELVETRASettings.serverType)
+            switch (UGPSettings.serverType)
             {
                 case BELVETRAConsts.ServerType.CN:
                     locale = BELVETRAConsts.LOCALE_ZH_CN;

@@ -7,8 +7,6 @@ using System.Text;
 
 using BELVETRA;
 using BELVETRA.Module;
-using UGPConsts = BELVETRA.BELVETRAConsts;
-using UGPFormatUtils = BELVETRA.BELVETRAFormatUtils;
 
 namespace BELVETRA
 {
@@ -96,7 +94,7 @@ namespace BELVETRA
         /// </summary>
         /// <returns>The default proxy host.</returns>
         /// <param name="serverType">Type 服务器类型（1，沙盒服 2，国内正式服 3，台湾正式服 4，韩服）.</param>
-        public static string GetDefaultPlatformHost(UGPConsts.ServerType serverType)
+        public static string GetDefaultPlatformHost(BELVETRAConsts.ServerType serverType)
         {
             Debug.Log("UGPNetUtils -> GetDefaultPlatformHost()");
 
@@ -104,34 +102,34 @@ namespace BELVETRA
 
             switch (serverType)
             {
-                case UGPConsts.ServerType.SANDBOX:
+                case BELVETRAConsts.ServerType.SANDBOX:
                     data += startPolicySandBox;
                     break;
-                case UGPConsts.ServerType.CN:
+                case BELVETRAConsts.ServerType.CN:
                     data += startPolicyCN;
                     break;
-                case UGPConsts.ServerType.TW:
+                case BELVETRAConsts.ServerType.TW:
                     data += startPolicyTW;
                     break;
-                case UGPConsts.ServerType.KR:
+                case BELVETRAConsts.ServerType.KR:
                     data += startPolicyKR;
                     break;
-                case UGPConsts.ServerType.JP:
+                case BELVETRAConsts.ServerType.JP:
                     data += startPolicyJP;
                     break;
-                case UGPConsts.ServerType.US:
+                case BELVETRAConsts.ServerType.US:
                     data += startPolicyUS;
                     break;
-                case UGPConsts.ServerType.RU:
+                case BELVETRAConsts.ServerType.RU:
                     data += startPolicyRU;
                     break;
-                case UGPConsts.ServerType.TH:
+                case BELVETRAConsts.ServerType.TH:
                     data += startPolicyTH;
                     break;
-                case UGPConsts.ServerType.VN:
+                case BELVETRAConsts.ServerType.VN:
                     data += startPolicyVN;
                     break;
-                case UGPConsts.ServerType.ID:
+                case BELVETRAConsts.ServerType.ID:
                     data += startPolicyID;
                     break;
             }
@@ -143,7 +141,7 @@ namespace BELVETRA
         /// 获取SDK获取服务器的参数配置url.
         /// </summary>
         /// <returns>The UG p sdk profile URL.</returns>
-        public static string GetPelrilioSdkProfileUrl(UGPConsts.ServerType serverType)
+        public static string GetPelrilioSdkProfileUrl(BELVETRAConsts.ServerType serverType)
         {
             Debug.Log("UGPNetUtils -> GetPelrilioSdkProfileUrl()");
 
@@ -152,7 +150,7 @@ namespace BELVETRA
             url += passportPelrilioSdkProfile;
 
             BuildPublicParams(ref url, 1);
-            AppendParam(ref url, "appId", UGPFormatUtils.UrlEncode(UGPSettings.pelrilioAppId), false);
+            AppendParam(ref url, "appId", BELVETRAFormatUtils.UrlEncode(UGPSettings.pelrilioAppId), false);
 
             BuildFormatParam(ref url);
 
@@ -195,8 +193,8 @@ namespace BELVETRA
             url += passportPelrilioAccountLogin;
 
             BuildPublicParams(ref url, 1);
-            AppendParam(ref url, "username", UGPFormatUtils.UrlEncode(userAccount), false);
-            AppendParam(ref url, "password", UGPFormatUtils.UrlEncode(UGPNative.MyDesEncrypt(password)), false);
+            AppendParam(ref url, "username", BELVETRAFormatUtils.UrlEncode(userAccount), false);
+            AppendParam(ref url, "password", BELVETRAFormatUtils.UrlEncode(UGPNative.MyDesEncrypt(password)), false);
 
             BuildFormatParam(ref url);
 
@@ -208,7 +206,7 @@ namespace BELVETRA
         /// </summary>
         /// <returns>The ugp sdk email verify URL.</returns>
         /// <param name="userAccount">User account.</param>
-        public static string GetPelrilioMailVerifyUrl(string userAccount, UGPConsts.Request request)
+        public static string GetPelrilioMailVerifyUrl(string userAccount, BELVETRAConsts.Request request)
         {
             Debug.Log("UGPNetUtils -> GetPelrilioMailVerifyUrl()");
 
@@ -220,13 +218,13 @@ namespace BELVETRA
 
             switch (request)
             {
-                case UGPConsts.Request.SDK_SEND_MAIL_REGISTER_AUTH_CODE:
+                case BELVETRAConsts.Request.SDK_SEND_MAIL_REGISTER_AUTH_CODE:
                     AppendParam(ref url, "ticket", "", false);
-                    AppendParam(ref url, "receiver", UGPFormatUtils.UrlEncode(userAccount), false);
+                    AppendParam(ref url, "receiver", BELVETRAFormatUtils.UrlEncode(userAccount), false);
                     break;
-                case UGPConsts.Request.SDK_SEND_MAIL_AUTH_CODE:
-                    AppendParam(ref url, "ticket", UGPFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().Token), false);
-                    AppendParam(ref url, "receiver", UGPFormatUtils.UrlEncode(userAccount), false);
+                case BELVETRAConsts.Request.SDK_SEND_MAIL_AUTH_CODE:
+                    AppendParam(ref url, "ticket", BELVETRAFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().Token), false);
+                    AppendParam(ref url, "receiver", BELVETRAFormatUtils.UrlEncode(userAccount), false);
                     break;
             }
 
@@ -248,9 +246,9 @@ namespace BELVETRA
             url += passportPelrilioMailRegister;
 
             BuildPublicParams(ref url, 1);
-            AppendParam(ref url, "username", UGPFormatUtils.UrlEncode(userAccount), false);
-            AppendParam(ref url, "password", UGPFormatUtils.UrlEncode(UGPNative.MyDesEncrypt(password)), false);
-            AppendParam(ref url, "authCode", UGPFormatUtils.UrlEncode(authCode), false);
+            AppendParam(ref url, "username", BELVETRAFormatUtils.UrlEncode(userAccount), false);
+            AppendParam(ref url, "password", BELVETRAFormatUtils.UrlEncode(UGPNative.MyDesEncrypt(password)), false);
+            AppendParam(ref url, "authCode", BELVETRAFormatUtils.UrlEncode(authCode), false);
             AppendParam(ref url, "from", "", false);
 
             BuildFormatParam(ref url);
@@ -267,16 +265,16 @@ namespace BELVETRA
         /// <param name="ticket">Ticket.</param>
         /// <param name="uid">Uid.</param>
         /// <param name="ext">Ext.</param>
-        public static string GetChannelAuthUrl(UGPConsts.Request request, string appId, string ticket, string uid, string ext)
+        public static string GetChannelAuthUrl(BELVETRAConsts.Request request, string appId, string ticket, string uid, string ext)
         {
             string url = "https://";
             url += UGPSettings.passportUrl;
             url += passportSteamAuth;
 
             BuildPublicParams(ref url, 1);
-            AppendParam(ref url, "appId", UGPFormatUtils.UrlEncode(appId), false);
-            AppendParam(ref url, "ticket", UGPFormatUtils.UrlEncode(ticket), false);
-            AppendParam(ref url, "uid", UGPFormatUtils.UrlEncode(uid), false);
+            AppendParam(ref url, "appId", BELVETRAFormatUtils.UrlEncode(appId), false);
+            AppendParam(ref url, "ticket", BELVETRAFormatUtils.UrlEncode(ticket), false);
+            AppendParam(ref url, "uid", BELVETRAFormatUtils.UrlEncode(uid), false);
             AppendParam(ref url, "from", "", false);
 
             BuildFormatParam(ref url);
@@ -288,7 +286,7 @@ namespace BELVETRA
         /// 获取SDK获取服务器的启动参数配置url.
         /// </summary>
         /// <returns>The UG p sdk profile URL.</returns>
-        public static string GetPelrilioClientProfileUrl(UGPConsts.ServerType serverType)
+        public static string GetPelrilioClientProfileUrl(BELVETRAConsts.ServerType serverType)
         {
             Debug.Log("UGPNetUtils -> GetPelrilioClientProfileUrl()");
 
@@ -297,7 +295,7 @@ namespace BELVETRA
             url += passportPelrilioClientProfile;
 
             BuildPublicParams(ref url, 1);
-            AppendParam(ref url, "appId", UGPFormatUtils.UrlEncode(UGPSettings.pelrilioAppId), false);
+            AppendParam(ref url, "appId", BELVETRAFormatUtils.UrlEncode(UGPSettings.pelrilioAppId), false);
 
             BuildFormatParam(ref url);
 
@@ -317,7 +315,7 @@ namespace BELVETRA
             url = url + UGPSettings.loginUri + "?";
 
             BuildPublicParams(ref url, 1);
-            AppendParam(ref url, "ticket", UGPFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().Token), false);
+            AppendParam(ref url, "ticket", BELVETRAFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().Token), false);
 
             BuildFormatParam(ref url);
 
@@ -378,48 +376,48 @@ namespace BELVETRA
             switch (type)
             {
                 case 1:
-                    AppendParam(ref url, "package", UGPFormatUtils.UrlEncode(UGPSettings.package), true);
-                    AppendParam(ref url, "game", UGPFormatUtils.UrlEncode(UGPSettings.game), false);
-                    AppendParam(ref url, "channel", UGPFormatUtils.UrlEncode(UGPSettings.channel), false);
-                    AppendParam(ref url, "clientVersion", UGPFormatUtils.UrlEncode(UGPSettings.clientVersion), false);
-                    AppendParam(ref url, "sdkVersion", UGPFormatUtils.UrlEncode(UGPSettings.sdkVersion), false);
-                    AppendParam(ref url, "mac", UGPFormatUtils.UrlEncode(UGPSettings.mac), false);
-                    AppendParam(ref url, "udid", UGPFormatUtils.UrlEncode(UGPSettings.udid), false);
-                    AppendParam(ref url, "device", UGPFormatUtils.UrlEncode(UGPSettings.device), false);
-                    AppendParam(ref url, "brand", UGPFormatUtils.UrlEncode(UGPSettings.brand), false);
-                    AppendParam(ref url, "chip", UGPFormatUtils.UrlEncode(UGPSettings.chip), false);
-                    AppendParam(ref url, "platform", UGPFormatUtils.UrlEncode(UGPSettings.platform), false);
-                    AppendParam(ref url, "platformVersion", UGPFormatUtils.UrlEncode(UGPSettings.platformVersion), false);
-                    AppendParam(ref url, "platformIsRoot", UGPFormatUtils.UrlEncode(UGPSettings.platformIsRoot.ToString() ?? ""), false);
-                    AppendParam(ref url, "wifi", UGPFormatUtils.UrlEncode(UGPSettings.wifi.ToString() ?? ""), false);
-                    AppendParam(ref url, "locale", UGPFormatUtils.UrlEncode(UGPSettings.locale), false);
-                    AppendParam(ref url, "adid", UGPFormatUtils.UrlEncode(UGPSettings.adid), false);
+                    AppendParam(ref url, "package", BELVETRAFormatUtils.UrlEncode(UGPSettings.package), true);
+                    AppendParam(ref url, "game", BELVETRAFormatUtils.UrlEncode(UGPSettings.game), false);
+                    AppendParam(ref url, "channel", BELVETRAFormatUtils.UrlEncode(UGPSettings.channel), false);
+                    AppendParam(ref url, "clientVersion", BELVETRAFormatUtils.UrlEncode(UGPSettings.clientVersion), false);
+                    AppendParam(ref url, "sdkVersion", BELVETRAFormatUtils.UrlEncode(UGPSettings.sdkVersion), false);
+                    AppendParam(ref url, "mac", BELVETRAFormatUtils.UrlEncode(UGPSettings.mac), false);
+                    AppendParam(ref url, "udid", BELVETRAFormatUtils.UrlEncode(UGPSettings.udid), false);
+                    AppendParam(ref url, "device", BELVETRAFormatUtils.UrlEncode(UGPSettings.device), false);
+                    AppendParam(ref url, "brand", BELVETRAFormatUtils.UrlEncode(UGPSettings.brand), false);
+                    AppendParam(ref url, "chip", BELVETRAFormatUtils.UrlEncode(UGPSettings.chip), false);
+                    AppendParam(ref url, "platform", BELVETRAFormatUtils.UrlEncode(UGPSettings.platform), false);
+                    AppendParam(ref url, "platformVersion", BELVETRAFormatUtils.UrlEncode(UGPSettings.platformVersion), false);
+                    AppendParam(ref url, "platformIsRoot", BELVETRAFormatUtils.UrlEncode(UGPSettings.platformIsRoot.ToString() ?? ""), false);
+                    AppendParam(ref url, "wifi", BELVETRAFormatUtils.UrlEncode(UGPSettings.wifi.ToString() ?? ""), false);
+                    AppendParam(ref url, "locale", BELVETRAFormatUtils.UrlEncode(UGPSettings.locale), false);
+                    AppendParam(ref url, "adid", BELVETRAFormatUtils.UrlEncode(UGPSettings.adid), false);
                     break;
                 case 2:
-                    AppendParam(ref url, "account", UGPFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().Account), true);
-                    AppendParam(ref url, "appId", UGPFormatUtils.UrlEncode(UGPSettings.pelrilioAppId), false);
-                    AppendParam(ref url, "subgame", UGPFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().ServerId), false);
-                    AppendParam(ref url, "roleId", UGPFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().RoleId), false);
-                    AppendParam(ref url, "level", UGPFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().RoleLevel + ""), false);
-                    AppendParam(ref url, "vipLevel", UGPFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().VipLevel + ""), false);
-                    AppendParam(ref url, "amount", UGPFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().ProductCost), false);
-                    AppendParam(ref url, "priceCode", UGPFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().ProductId), false);
-                    AppendParam(ref url, "game", UGPFormatUtils.UrlEncode(UGPSettings.game), false);
-                    AppendParam(ref url, "channel", UGPFormatUtils.UrlEncode(UGPSettings.channel), false);
-                    AppendParam(ref url, "clientVersion", UGPFormatUtils.UrlEncode(UGPSettings.clientVersion), false);
-                    AppendParam(ref url, "sdkVersion", UGPFormatUtils.UrlEncode(UGPSettings.sdkVersion), false);
-                    AppendParam(ref url, "mac", UGPFormatUtils.UrlEncode(UGPSettings.mac), false);
-                    AppendParam(ref url, "udid", UGPFormatUtils.UrlEncode(UGPSettings.udid), false);
-                    AppendParam(ref url, "device", UGPFormatUtils.UrlEncode(UGPSettings.device), false);
-                    AppendParam(ref url, "brand", UGPFormatUtils.UrlEncode(UGPSettings.brand), false);
-                    AppendParam(ref url, "chip", UGPFormatUtils.UrlEncode(UGPSettings.chip), false);
-                    AppendParam(ref url, "platform", UGPFormatUtils.UrlEncode(UGPSettings.platform), false);
-                    AppendParam(ref url, "platformVersion", UGPFormatUtils.UrlEncode(UGPSettings.platformVersion), false);
-                    AppendParam(ref url, "platformIsRoot", UGPFormatUtils.UrlEncode(UGPSettings.platformIsRoot.ToString() ?? ""), false);
-                    AppendParam(ref url, "wifi", UGPFormatUtils.UrlEncode(UGPSettings.wifi.ToString() ?? ""), false);
-                    AppendParam(ref url, "locale", UGPFormatUtils.UrlEncode(UGPSettings.locale), false);
-                    AppendParam(ref url, "uid", UGPFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().Uid), false);
-                    AppendParam(ref url, "cpOrder", UGPFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().PurchaseOrder), false);
+                    AppendParam(ref url, "account", BELVETRAFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().Account), true);
+                    AppendParam(ref url, "appId", BELVETRAFormatUtils.UrlEncode(UGPSettings.pelrilioAppId), false);
+                    AppendParam(ref url, "subgame", BELVETRAFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().ServerId), false);
+                    AppendParam(ref url, "roleId", BELVETRAFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().RoleId), false);
+                    AppendParam(ref url, "level", BELVETRAFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().RoleLevel + ""), false);
+                    AppendParam(ref url, "vipLevel", BELVETRAFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().VipLevel + ""), false);
+                    AppendParam(ref url, "amount", BELVETRAFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().ProductCost), false);
+                    AppendParam(ref url, "priceCode", BELVETRAFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().ProductId), false);
+                    AppendParam(ref url, "game", BELVETRAFormatUtils.UrlEncode(UGPSettings.game), false);
+                    AppendParam(ref url, "channel", BELVETRAFormatUtils.UrlEncode(UGPSettings.channel), false);
+                    AppendParam(ref url, "clientVersion", BELVETRAFormatUtils.UrlEncode(UGPSettings.clientVersion), false);
+                    AppendParam(ref url, "sdkVersion", BELVETRAFormatUtils.UrlEncode(UGPSettings.sdkVersion), false);
+                    AppendParam(ref url, "mac", BELVETRAFormatUtils.UrlEncode(UGPSettings.mac), false);
+                    AppendParam(ref url, "udid", BELVETRAFormatUtils.UrlEncode(UGPSettings.udid), false);
+                    AppendParam(ref url, "device", BELVETRAFormatUtils.UrlEncode(UGPSettings.device), false);
+                    AppendParam(ref url, "brand", BELVETRAFormatUtils.UrlEncode(UGPSettings.brand), false);
+                    AppendParam(ref url, "chip", BELVETRAFormatUtils.UrlEncode(UGPSettings.chip), false);
+                    AppendParam(ref url, "platform", BELVETRAFormatUtils.UrlEncode(UGPSettings.platform), false);
+                    AppendParam(ref url, "platformVersion", BELVETRAFormatUtils.UrlEncode(UGPSettings.platformVersion), false);
+                    AppendParam(ref url, "platformIsRoot", BELVETRAFormatUtils.UrlEncode(UGPSettings.platformIsRoot.ToString() ?? ""), false);
+                    AppendParam(ref url, "wifi", BELVETRAFormatUtils.UrlEncode(UGPSettings.wifi.ToString() ?? ""), false);
+                    AppendParam(ref url, "locale", BELVETRAFormatUtils.UrlEncode(UGPSettings.locale), false);
+                    AppendParam(ref url, "uid", BELVETRAFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().Uid), false);
+                    AppendParam(ref url, "cpOrder", BELVETRAFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().PurchaseOrder), false);
                     break;
             }
         }

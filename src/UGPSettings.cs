@@ -1,5 +1,4 @@
 using UnityEngine;
-using UGPConsts = BELVETRA.BELVETRAConsts;
 
 namespace BELVETRA
 {
@@ -12,7 +11,7 @@ namespace BELVETRA
         public static string game;
         public static string channel;
         public static string clientVersion;
-        public static string sdkVersion = UGPConsts.SDK_VERSION;
+        public static string sdkVersion = BELVETRAConsts.SDK_VERSION;
         public static string mac;
         public static string udid;
         public static string device;
@@ -47,7 +46,7 @@ namespace BELVETRA
         public static string portalUrl;
         public static string vendorType;
         public static string pelrilioAppId;
-        public static UGPConsts.ServerType serverType;
+        public static BELVETRAConsts.ServerType serverType;
 
         public static string format = "JSON";
     } // end class
