@@ -149,7 +149,7 @@ namespace BELVETRA
             url += GetDefaultPlatformHost(serverType);
             url += passportPelrilioSdkProfile;
 
-            BuildPublicParams(ref url, 1);
+            BuildPublicParams(ref url, BELVETRAConsts.TYPE_PLATFORM_PASSPORT);
             AppendParam(ref url, "appId", BELVETRAFormatUtils.UrlEncode(UGPSettings.pelrilioAppId), false);
 
             BuildFormatParam(ref url);
@@ -169,7 +169,7 @@ namespace BELVETRA
             url += UGPSettings.passportUrl;
             url += passportPelrilioGuestLogin;
 
-            BuildPublicParams(ref url, 1);
+            BuildPublicParams(ref url, BELVETRAConsts.TYPE_PLATFORM_PASSPORT);
             AppendParam(ref url, "oldMAC", "", false);
             AppendParam(ref url, "from", "", false);
 
@@ -192,7 +192,7 @@ namespace BELVETRA
             url += UGPSettings.passportUrl;
             url += passportPelrilioAccountLogin;
 
-            BuildPublicParams(ref url, 1);
+            BuildPublicParams(ref url, BELVETRAConsts.TYPE_PLATFORM_PASSPORT);
             AppendParam(ref url, "username", BELVETRAFormatUtils.UrlEncode(userAccount), false);
             AppendParam(ref url, "password", BELVETRAFormatUtils.UrlEncode(UGPNative.MyDesEncrypt(password)), false);
 
@@ -214,7 +214,7 @@ namespace BELVETRA
             url += UGPSettings.passportUrl;
             url += passportPelrilioMailVerify;
 
-            BuildPublicParams(ref url, 1);
+            BuildPublicParams(ref url, BELVETRAConsts.TYPE_PLATFORM_PASSPORT);
 
             switch (request)
             {
@@ -245,7 +245,7 @@ namespace BELVETRA
             url += UGPSettings.passportUrl;
             url += passportPelrilioMailRegister;
 
-            BuildPublicParams(ref url, 1);
+            BuildPublicParams(ref url, BELVETRAConsts.TYPE_PLATFORM_PASSPORT);
             AppendParam(ref url, "username", BELVETRAFormatUtils.UrlEncode(userAccount), false);
             AppendParam(ref url, "password", BELVETRAFormatUtils.UrlEncode(UGPNative.MyDesEncrypt(password)), false);
             AppendParam(ref url, "authCode", BELVETRAFormatUtils.UrlEncode(authCode), false);
@@ -271,7 +271,7 @@ namespace BELVETRA
             url += UGPSettings.passportUrl;
             url += passportSteamAuth;
 
-            BuildPublicParams(ref url, 1);
+            BuildPublicParams(ref url, BELVETRAConsts.TYPE_PLATFORM_PASSPORT);
             AppendParam(ref url, "appId", BELVETRAFormatUtils.UrlEncode(appId), false);
             AppendParam(ref url, "ticket", BELVETRAFormatUtils.UrlEncode(ticket), false);
             AppendParam(ref url, "uid", BELVETRAFormatUtils.UrlEncode(uid), false);
@@ -294,7 +294,7 @@ namespace BELVETRA
             url += GetDefaultPlatformHost(serverType);
             url += passportPelrilioClientProfile;
 
-            BuildPublicParams(ref url, 1);
+            BuildPublicParams(ref url, BELVETRAConsts.TYPE_PLATFORM_PASSPORT);
             AppendParam(ref url, "appId", BELVETRAFormatUtils.UrlEncode(UGPSettings.pelrilioAppId), false);
 
             BuildFormatParam(ref url);
@@ -314,7 +314,7 @@ namespace BELVETRA
             url += UGPSettings.passportUrl;
             url = url + UGPSettings.loginUri + "?";
 
-            BuildPublicParams(ref url, 1);
+            BuildPublicParams(ref url, BELVETRAConsts.TYPE_PLATFORM_PASSPORT);
             AppendParam(ref url, "ticket", BELVETRAFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().Token), false);
 
             BuildFormatParam(ref url);
@@ -334,7 +334,7 @@ namespace BELVETRA
             url += UGPSettings.passportUrl;
             url = url + UGPSettings.priceUri + "?";
 
-            BuildPublicParams(ref url, 2);
+            BuildPublicParams(ref url, BELVETRAConsts.TYPE_PLATFORM_PAYCENTER);
 
             BuildFormatParam(ref url);
 
@@ -353,7 +353,7 @@ namespace BELVETRA
             url += UGPSettings.passportUrl;
             url = url + UGPSettings.tradeUri + "?";
 
-            BuildPublicParams(ref url, 2);
+            BuildPublicParams(ref url, BELVETRAConsts.TYPE_PLATFORM_PAYCENTER);
 
             return url;
         }
@@ -375,7 +375,7 @@ namespace BELVETRA
 
             switch (type)
             {
-                case 1:
+                case BELVETRAConsts.TYPE_PLATFORM_PASSPORT:
                     AppendParam(ref url, "package", BELVETRAFormatUtils.UrlEncode(UGPSettings.package), true);
                     AppendParam(ref url, "game", BELVETRAFormatUtils.UrlEncode(UGPSettings.game), false);
                     AppendParam(ref url, "channel", BELVETRAFormatUtils.UrlEncode(UGPSettings.channel), false);
@@ -393,7 +393,7 @@ namespace BELVETRA
                     AppendParam(ref url, "locale", BELVETRAFormatUtils.UrlEncode(UGPSettings.locale), false);
                     AppendParam(ref url, "adid", BELVETRAFormatUtils.UrlEncode(UGPSettings.adid), false);
                     break;
-                case 2:
+                case BELVETRAConsts.TYPE_PLATFORM_PAYCENTER:
                     AppendParam(ref url, "account", BELVETRAFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().Account), true);
                     AppendParam(ref url, "appId", BELVETRAFormatUtils.UrlEncode(UGPSettings.pelrilioAppId), false);
                     AppendParam(ref url, "subgame", BELVETRAFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().ServerId), false);
