@@ -388,8 +388,8 @@ namespace BELVETRA
                     AppendParam(ref url, "chip", BELVETRAFormatUtils.UrlEncode(UGPSettings.chip), false);
                     AppendParam(ref url, "platform", BELVETRAFormatUtils.UrlEncode(UGPSettings.platform), false);
                     AppendParam(ref url, "platformVersion", BELVETRAFormatUtils.UrlEncode(UGPSettings.platformVersion), false);
-                    AppendParam(ref url, "platformIsRoot", BELVETRAFormatUtils.UrlEncode(UGPSettings.platformIsRoot.ToString() ?? ""), false);
-                    AppendParam(ref url, "wifi", BELVETRAFormatUtils.UrlEncode(UGPSettings.wifi.ToString() ?? ""), false);
+                    AppendParam(ref url, "platformIsRoot", BELVETRAFormatUtils.UrlEncode(UGPSettings.platformIsRoot.ToString()), false);
+                    AppendParam(ref url, "wifi", BELVETRAFormatUtils.UrlEncode(UGPSettings.wifi.ToString()), false);
                     AppendParam(ref url, "locale", BELVETRAFormatUtils.UrlEncode(UGPSettings.locale), false);
                     AppendParam(ref url, "adid", BELVETRAFormatUtils.UrlEncode(UGPSettings.adid), false);
                     break;
@@ -413,8 +413,8 @@ namespace BELVETRA
                     AppendParam(ref url, "chip", BELVETRAFormatUtils.UrlEncode(UGPSettings.chip), false);
                     AppendParam(ref url, "platform", BELVETRAFormatUtils.UrlEncode(UGPSettings.platform), false);
                     AppendParam(ref url, "platformVersion", BELVETRAFormatUtils.UrlEncode(UGPSettings.platformVersion), false);
-                    AppendParam(ref url, "platformIsRoot", BELVETRAFormatUtils.UrlEncode(UGPSettings.platformIsRoot.ToString() ?? ""), false);
-                    AppendParam(ref url, "wifi", BELVETRAFormatUtils.UrlEncode(UGPSettings.wifi.ToString() ?? ""), false);
+                    AppendParam(ref url, "platformIsRoot", BELVETRAFormatUtils.UrlEncode(UGPSettings.platformIsRoot.ToString()), false);
+                    AppendParam(ref url, "wifi", BELVETRAFormatUtils.UrlEncode(UGPSettings.wifi.ToString()), false);
                     AppendParam(ref url, "locale", BELVETRAFormatUtils.UrlEncode(UGPSettings.locale), false);
                     AppendParam(ref url, "uid", BELVETRAFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().Uid), false);
                     AppendParam(ref url, "cpOrder", BELVETRAFormatUtils.UrlEncode(DranoVex.GetInstance().GetCurrentPlayer().PurchaseOrder), false);
